@@ -23,6 +23,35 @@ namespace dalsaBex
 			// The cast throws InvalidCastException when container does not expose
 			// IConnectionPointContainer.
 			m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) container;
+			Init();
+		}
+		public event Action<string> OnTrap
+		{
+			add
+			{
+				_ISnmpSessionEvents_SinkHelper helper = new _ISnmpSessionEvents_SinkHelper { m_OnTrapDelegate = value };
+				m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
+				m_aEventSinkHelpers.Add(helper);
+			}
+			remove
+			{
+				foreach (_ISnmpSessionEvents_SinkHelper helper in m_aEventSinkHelpers)
+				{
+					if (helper.m_OnTrapDelegate == value)
+					{
+						m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+						m_aEventSinkHelpers.Remove(helper);
+						break;
+					}
+				}
+			}
+		}
+		~_ISnmpSessionEvents_EventProvider()
+		{
+			foreach (_ISnmpSessionEvents_SinkHelper helper in m_aEventSinkHelpers ?? new ArrayList())
+			{
+				m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+			}
 		}
 		public void Dispose()
 		{

@@ -1,0 +1,11 @@
+namespace dalsaBex
+{
+	public interface _ISnmpSessionEvents
+	{
+		void OnTrap(string trap);
+	}
+	public interface _ISnmpSessionEvents_Event
+	{
+		event System.Action<string> OnTrap;
+	}
+}

@@ -11,11 +11,9 @@ namespace dalsaBex
 		private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
 		private void Init()
 		{
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint _ConnectionPoint = null;
 			Guid _uuid = new Guid(new byte[] { 103, 189, 130, 23, 26, 215, 186, 70, 170, 9,
 				106, 89, 3, 157, 15, 117 });
-			m_ConnectionPointContainer.FindConnectionPoint(ref _uuid, out _ConnectionPoint);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) _ConnectionPoint;
+			m_ConnectionPointContainer.FindConnectionPoint(ref _uuid, out m_ConnectionPoint);
 			m_aEventSinkHelpers = new ArrayList();
 		}
 		public _ISnmpSessionEvents_EventProvider(Object container)
